@@ -31,9 +31,10 @@ namespace Curve
           string ctfFilePath = asm.Location;
 
           // Cuts the file name off the assembly path, leaving the folder with no trailing
-          // backslash, so "C:\app\Curve.dll" becomes "C:\app". If the path has no backslash,
-          // LastIndexOf returns -1 and Remove throws; the catch below stores that exception.
-          int lastDelimiter = ctfFilePath.LastIndexOf(@"\");
+          // separator, so "C:\app\Curve.dll" becomes "C:\app" (and "/app/Curve.dll" "/app" under
+          // Mono). If the path has no separator, LastIndexOf returns -1 and Remove throws; the
+          // catch below stores that exception.
+          int lastDelimiter = ctfFilePath.LastIndexOf(Path.DirectorySeparatorChar);
 
           ctfFilePath = ctfFilePath.Remove(lastDelimiter, (ctfFilePath.Length - lastDelimiter));
 

@@ -27,10 +27,11 @@ public class CurveFunctions : IDisposable
                 // Extracting the resource to the location of this .dll (CurveNative.dll)
                 string path = thisAssembly.Location;
                 // This cuts the file name off the assembly location and keeps the directory with
-                // no trailing separator, so "C:\app\bin\CurveNative.dll" becomes "C:\app\bin". If
-                // the path has no backslash, lastIndex is -1 and Remove throws
-                // ArgumentOutOfRangeException, which the catch below records in ex_.
-                int lastIndex = path.LastIndexOf("\\");
+                // no trailing separator, so "C:\app\bin\CurveNative.dll" becomes "C:\app\bin" (and
+                // "/app/bin/CurveNative.dll" "/app/bin" under Mono). If the path has no separator,
+                // lastIndex is -1 and Remove throws ArgumentOutOfRangeException, which the catch
+                // below records in ex_.
+                int lastIndex = path.LastIndexOf(Path.DirectorySeparatorChar);
                 path = path.Remove(lastIndex, path.Length - lastIndex);
 
                 string ctfFileName = "Curve.ctf";
