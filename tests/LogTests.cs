@@ -23,9 +23,14 @@ public class LogTests : IDisposable
         Directory.Delete(temp, true);
     }
 
+    string Day(string file)
+    {
+        return Path.Combine(temp, "Log", DateTime.Now.ToString("yyyyMMdd"), file);
+    }
+
     string Read(string file)
     {
-        return File.ReadAllText(Path.Combine(temp, "Log", DateTime.Now.ToString("yyyyMMdd"), file));
+        return File.ReadAllText(Day(file));
     }
 
     [Fact]
@@ -56,6 +61,6 @@ public class LogTests : IDisposable
         Log.Write(LogType.WARN, thrown);
         Log.Write(LogType.INFO, (Exception)null);
         Assert.Equal("broken\r\n" + thrown.StackTrace + "\r\n", Read("Warn.txt").Substring(9));
-        Assert.False(File.Exists(Path.Combine(temp, "Log", DateTime.Now.ToString("yyyyMMdd"), "Info.txt")));
+        Assert.False(File.Exists(Day("Info.txt")));
     }
 }
