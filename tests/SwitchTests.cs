@@ -57,6 +57,19 @@ public class SwitchTests : IDisposable
         Assert.Equal(0, raised);
     }
 
+    [Fact]
+    public void IsEnabledSetBeforeTheFirstLoadIsShownByIt()
+    {
+        using (Form other = new Form())
+        {
+            Switch.Switch early = new Switch.Switch { IsEnabled = true };
+            other.Controls.Add(early);
+            other.Show();
+            Assert.False(early.Controls["panel1"].Controls["pictureBox_On"].Visible);
+            Assert.True(early.Controls["panel1"].Controls["pictureBox_Off"].Visible);
+        }
+    }
+
     [Theory]
     [InlineData("pictureBox_On")]
     [InlineData("pictureBox_Off")]

@@ -66,10 +66,10 @@ namespace Switch
         /// </summary>
         private void Switch_Load(object sender, EventArgs e)
         {
-            // Shows the off look without reading the Enabled field.
-            pictureBox_On.Visible = true;
-            pictureBox_Off.Visible = false;
-            this.pictureBox_Switch.Location = new Point(24, -4);                    
+            // Shows the look of the Enabled field, as the IsEnabled setter does.
+            pictureBox_On.Visible = !Enabled;
+            pictureBox_Off.Visible = Enabled;
+            this.pictureBox_Switch.Location = new Point(Enabled ? -3 : 24, -4);                    
         }
 
         /// <summary>
