@@ -11,10 +11,9 @@ namespace Switch
     public partial class Switch : UserControl
     {
         /// <summary>
-        /// Inside this class, Enabled names this field, not the inherited Control.Enabled; it holds
-        /// the switch state that IsEnabled reads.
+        /// The switch state that IsEnabled reads.
         /// </summary>
-        bool Enabled;
+        bool isEnabled;
         /// <summary>
         /// Raised only by the two click handlers, with null event args; setting IsEnabled from code
         /// never raises it.
@@ -33,19 +32,19 @@ namespace Switch
         {
             get
             {
-                return this.Enabled;
+                return this.isEnabled;
             }
             set
             {
                 // Assigning the current value leaves the look untouched.
-                if (this.Enabled != value)
+                if (this.isEnabled != value)
                 {
-                    this.Enabled = value;
+                    this.isEnabled = value;
 
                     // Only the half that flips to the opposite state stays shown. At x=24 the
                     // 28-wide knob spans 24..52 of the 50-wide panel; at x=-3 it covers the left
                     // end.
-                    if (this.Enabled)
+                    if (this.isEnabled)
                     {
                         this.pictureBox_On.Visible = false;
                         this.pictureBox_Off.Visible = true;
@@ -66,10 +65,10 @@ namespace Switch
         /// </summary>
         private void Switch_Load(object sender, EventArgs e)
         {
-            // Shows the look of the Enabled field, as the IsEnabled setter does.
-            pictureBox_On.Visible = !Enabled;
-            pictureBox_Off.Visible = Enabled;
-            this.pictureBox_Switch.Location = new Point(Enabled ? -3 : 24, -4);                    
+            // Shows the look of the isEnabled field, as the IsEnabled setter does.
+            pictureBox_On.Visible = !isEnabled;
+            pictureBox_Off.Visible = isEnabled;
+            this.pictureBox_Switch.Location = new Point(isEnabled ? -3 : 24, -4);                    
         }
 
         /// <summary>
@@ -77,7 +76,7 @@ namespace Switch
         /// </summary>
         private void pictureBox_On_MouseClick(object sender, MouseEventArgs e)
         {
-            Enabled = true;
+            isEnabled = true;
             pictureBox_Off.Visible = true;
             this.pictureBox_Switch.Location = new Point(-3, -4);
             if (OnEnabledChanged != null)
@@ -102,7 +101,7 @@ namespace Switch
         /// </summary>
         private void pictureBox_Off_MouseClick(object sender, MouseEventArgs e)
         {
-            Enabled = false;
+            isEnabled = false;
             pictureBox_On.Visible = true;
             this.pictureBox_Switch.Location = new Point(24, -4);
             if (OnEnabledChanged != null)
