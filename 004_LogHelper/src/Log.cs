@@ -18,7 +18,7 @@ namespace LogHelper
         /// <summary>
         /// 固定加锁
         /// </summary>
-        private static object obj = new object();
+        private static object locker = new object();
 
         /// <summary>
         /// 写入日志
@@ -29,14 +29,14 @@ namespace LogHelper
         {
             try
             {
-                lock (Log.obj)
+                lock (Log.locker)
                 {
-                    string extend;
-                    DateTime n = DateTime.Now;
+                    string entry;
+                    DateTime now = DateTime.Now;
                     // The folder is dated by local time, so each day's entries go to a new folder;
                     // one timestamp is taken up front so the folder and the entry time always
                     // agree.
-                    string path = Directory.GetCurrentDirectory() + "\\Log\\" + n.ToString("yyyyMMdd");
+                    string path = Directory.GetCurrentDirectory() + "\\Log\\" + now.ToString("yyyyMMdd");
                     if (!Directory.Exists(path))
                     {
                         Directory.CreateDirectory(path);
@@ -63,21 +63,21 @@ namespace LogHelper
                     // written earlier the same day are kept.
                     using (FileStream file = File.Open(path, FileMode.Append))
                     {
-                        extend = string.Empty;
+                        entry = string.Empty;
                         if (t.Equals(LogType.ERROR))
                         {
                             // Error entries get an extra blank line so that multi-line stack
                             // traces stay visually separate.
-                            extend = string.Format("{0}\t{1}{2}{3}", n.ToString("HH:mm:ss"), msg, "\r\n", "\r\n");
+                            entry = string.Format("{0}\t{1}{2}{3}", now.ToString("HH:mm:ss"), msg, "\r\n", "\r\n");
                         }
                         else
                         {
-                            extend = string.Format("{0}\t{1}{2}", n.ToString("HH:mm:ss"), msg, "\r\n");
+                            entry = string.Format("{0}\t{1}{2}", now.ToString("HH:mm:ss"), msg, "\r\n");
                         }
 
                         // The bytes use the system ANSI code page, so the same text can come out
                         // as different bytes on machines with other locale settings.
-                        byte[] buffer = Encoding.Default.GetBytes(extend);
+                        byte[] buffer = Encoding.Default.GetBytes(entry);
                         file.Write(buffer, 0, buffer.Length);
                         file.Close();
                     }
